@@ -1,0 +1,6 @@
+namespace DtuConfig
+{
+    partial class Form1
+    {
+    }
+}
