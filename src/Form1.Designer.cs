@@ -447,6 +447,7 @@ namespace DtuConfig
             this.textBoxGlobalApnData.Name = "textBoxGlobalApnData";
             this.textBoxGlobalApnData.Size = new System.Drawing.Size(169, 21);
             this.textBoxGlobalApnData.TabIndex = 36;
+            this.textBoxGlobalApnData.Click += new System.EventHandler(this.textBoxGlobalApnData_Click);
             // 
             // comboBoxGlobalApnType
             // 

@@ -497,7 +497,7 @@ namespace DtuConfig
 
                     //主服务器port
                     n3 = strComRecv.IndexOf("\r", n2 + 2);
-                    strEX = strComRecv.Substring(n2 + 2, (n3 - n2) - 3);
+                    strEX = strComRecv.Substring(n2 + 2, (n3 - n2) - 2);
                     textBoxNetPort.Text = strEX;
 
                     //备用服务器网络

@@ -1168,6 +1168,7 @@ namespace DtuConfig
             this.textBoxGlobalApnData.Name = "textBoxGlobalApnData";
             this.textBoxGlobalApnData.Size = new System.Drawing.Size(169, 21);
             this.textBoxGlobalApnData.TabIndex = 36;
+            this.textBoxGlobalApnData.TextChanged += new System.EventHandler(this.textBoxGlobalApnData_TextChanged);
             // 
             // comboBoxGlobalApnType
             // 
@@ -1180,6 +1181,7 @@ namespace DtuConfig
             this.comboBoxGlobalApnType.Name = "comboBoxGlobalApnType";
             this.comboBoxGlobalApnType.Size = new System.Drawing.Size(169, 20);
             this.comboBoxGlobalApnType.TabIndex = 35;
+            this.comboBoxGlobalApnType.SelectedIndexChanged += new System.EventHandler(this.comboBoxGlobalApnType_SelectedIndexChanged);
             // 
             // label18
             // 
@@ -1421,6 +1423,7 @@ namespace DtuConfig
             this.checkBoxCloudEn.TabIndex = 0;
             this.checkBoxCloudEn.Text = "启用透传云";
             this.checkBoxCloudEn.UseVisualStyleBackColor = true;
+            this.checkBoxCloudEn.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxCloudEn_MouseUp);
             // 
             // groupBox3
             // 
@@ -1493,6 +1496,7 @@ namespace DtuConfig
             this.checkBoxRegPackageEn.TabIndex = 0;
             this.checkBoxRegPackageEn.Text = "启用注册包";
             this.checkBoxRegPackageEn.UseVisualStyleBackColor = true;
+            this.checkBoxRegPackageEn.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxRegPackageEn_MouseUp);
             // 
             // groupBox2
             // 

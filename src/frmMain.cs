@@ -714,9 +714,7 @@ namespace DtuConfig
                         tempStr = strComRecv.Substring(firstIndex + 19, secdonIndex - firstIndex - 19);
                         textBoxNetIP.Text = tempStr;
                         lastIndex = strComRecv.IndexOf("\r", secdonIndex + 2);
-                        // This length stops one character before the carriage return, while the
-                        // backup server read below stops right at it.
-                        tempStr = strComRecv.Substring(secdonIndex + 2, lastIndex - secdonIndex - 3);
+                        tempStr = strComRecv.Substring(secdonIndex + 2, lastIndex - secdonIndex - 2);
                         textBoxNetPort.Text = tempStr;
 
                         //获取第二服务器数据
