@@ -2,6 +2,8 @@
 // through reflection, the module stand-in on a port of the tests' own, and dialogs answered
 // from outside as a user would.
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -65,14 +67,29 @@ namespace DtuConfig.Tests
             invoker.Invoke(action);
         }
 
-        public static void WaitUntil(Func<bool> done, int seconds = 20)
+        /// <summary>
+        /// Runs start, then waits until done, all on the UI thread, which meanwhile neither paints
+        /// nor reads X events: the program's worker threads and its DataReceived handler write to
+        /// controls directly, and Mono's X11 driver deadlocks or corrupts its heap when the UI
+        /// thread paints while another thread scrolls a text box. The last 100 ms let a
+        /// DataReceived that is still writing finish.
+        /// </summary>
+        public static void WaitUntil(Func<bool> done, int seconds = 20, Action start = null)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
+            Assert.True(Run(() =>
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
-                Thread.Sleep(50);
-            }
+                if (start != null)
+                    start();
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!done())
+                {
+                    if (watch.Elapsed.TotalSeconds >= seconds)
+                        return false;
+                    Thread.Sleep(50);
+                }
+                Thread.Sleep(100);
+                return true;
+            }), "timed out");
         }
     }
 
@@ -189,8 +206,7 @@ namespace DtuConfig.Tests
         /// <summary>Clicks 获取当前参数 or 设置并保存所有参数 and returns the log once its thread ends.</summary>
         public string Job(string button)
         {
-            Click(button);
-            Ui.WaitUntil(() => !Ui.Run(() => Get<bool>("isThreadAlive")), 30);
+            Ui.WaitUntil(() => !Get<bool>("isThreadAlive"), 30, () => Click(button));
             return Log;
         }
 
@@ -207,9 +223,11 @@ namespace DtuConfig.Tests
         /// <summary>Clears the log, clicks a button and returns the log once the module's OK is in.</summary>
         public string Exchange(string button)
         {
-            Click("buttonComCls");
-            Click(button);
-            WaitLog("OK\r\n");
+            Ui.WaitUntil(() => Log.Contains("OK\r\n"), 20, () =>
+            {
+                Click("buttonComCls");
+                Click(button);
+            });
             return Log;
         }
 
@@ -229,9 +247,16 @@ namespace DtuConfig.Tests
     /// <summary>Every test starts from the default tool settings.</summary>
     public abstract class WindowTests
     {
+        /// <summary>
+        /// Mono's Settings.Reset() saves the values it holds, not the defaults, and the saved
+        /// file outlives the run; so each default is set and saved here.
+        /// </summary>
         protected WindowTests()
         {
-            Settings.Default.Reset();
+            foreach (SettingsProperty property in Settings.Default.Properties)
+                Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType)
+                    .ConvertFromInvariantString((string)property.DefaultValue);
+            Settings.Default.Save();
         }
     }
 
