@@ -12,6 +12,7 @@ import copy
 import os
 import signal
 import sys
+import time
 import tty
 
 VERSION = "GM35-STANDIN-1.0"
@@ -253,6 +254,9 @@ def main():
         while True:
             reply, pending = module.receive(os.read(master, 4096), pending)
             if reply:
+                # A module takes some milliseconds to answer; an answer at once could overtake
+                # DtuConfig's own log line of the command it has just written.
+                time.sleep(0.05)
                 os.write(master, reply)
     except KeyboardInterrupt:
         pass
