@@ -1377,7 +1377,7 @@ namespace DtuConfig
                     }
                     else
                     {
-                        strError = "【设备ID 设置失败】\r\n";
+                        strError += "【设备ID 设置失败】\r\n";
                     }
 
                     //MQTT SER IP
@@ -1388,7 +1388,7 @@ namespace DtuConfig
                     }
                     else
                     {
-                        strError = "【MQTT服务器 设置失败】\r\n";
+                        strError += "【MQTT服务器 设置失败】\r\n";
                     }
                     //MQTT NAME
                     strCmd = "AT+USERPWD=\"" + txtMqttUserName.Text + "\",\"" + txtMqttPwd.Text + "\"";
@@ -1398,7 +1398,7 @@ namespace DtuConfig
                     }
                     else
                     {
-                        strError = "【用户名与密码 设置失败】\r\n";
+                        strError += "【用户名与密码 设置失败】\r\n";
                     }
 
                     // QoS is sent by index while the read side matches by text; with items "0",
@@ -1410,7 +1410,7 @@ namespace DtuConfig
                     }
                     else
                     {
-                        strError = "【默认订阅参数 设置失败】\r\n";
+                        strError += "【默认订阅参数 设置失败】\r\n";
                     }
 
                     //全局参数
@@ -1423,7 +1423,7 @@ namespace DtuConfig
                         }
                         else
                         {
-                            strError = "【清理会话标识 设置失败】\r\n";
+                            strError += "【清理会话标识 设置失败】\r\n";
                         }
 
                         if (chbWillInfo.Checked)
@@ -1436,7 +1436,7 @@ namespace DtuConfig
                             }
                             else
                             {
-                                strError = "【遗嘱信息 设置失败】\r\n";
+                                strError += "【遗嘱信息 设置失败】\r\n";
                             }
                         }
 
@@ -1447,7 +1447,7 @@ namespace DtuConfig
                         }
                         else
                         {
-                            strError = "【心跳时间 设置失败】\r\n";
+                            strError += "【心跳时间 设置失败】\r\n";
                         }
                         if (chbVersion.Checked)
                         {
@@ -1465,7 +1465,7 @@ namespace DtuConfig
                             }
                             else
                             {
-                                strError = "【MQTT版本号 设置失败】\r\n";
+                                strError += "【MQTT版本号 设置失败】\r\n";
                             }
                         }
 

@@ -245,5 +245,20 @@ namespace DtuConfig.Tests
                 Assert.EndsWith("OK\r\n【主服务器 设置失败】\r\n\r\n", w.Job("buttonCmdSaveSetParam"));
             }
         }
+
+        [Fact]
+        public void Every_mqtt_setting_the_module_refuses_logs_its_failure()
+        {
+            using (new Module())
+            using (Window w = new Window(typeof(frmMain)))
+            {
+                w.Open();
+                w.Check("rdbtnMQTT", true);
+                w["txtDeviceID"] = "";
+                w["txtMqttAddress"] = "";
+                w["txtDefTopic"] = "";
+                Assert.EndsWith("OK\r\n【设备ID 设置失败】\r\n【MQTT服务器 设置失败】\r\n【默认订阅参数 设置失败】\r\n\r\n", w.Job("buttonCmdSaveSetParam"));
+            }
+        }
     }
 }
