@@ -19,6 +19,8 @@ namespace DtuConfig
         public static string strApnData = "";
 
         private bool isThreadAlive = false;
+        // Guards strComRecv, which the DataReceived thread appends to while a worker clears it.
+        private readonly object strComRecvLock = new object();
         private System.Threading.Thread threadGetParam;
         private System.Threading.Thread threadSetParam; 
 
@@ -278,7 +280,7 @@ namespace DtuConfig
                 // Encoding.Default is the system ANSI code page. The same decoding is used for the
                 // display and for the parse buffer.
                 textBoxComRecvStr.AppendText(Encoding.Default.GetString(buf));
-                strComRecv += Encoding.Default.GetString(buf);
+                lock (strComRecvLock) strComRecv += Encoding.Default.GetString(buf);
             }
             catch (Exception ex)
             {
@@ -297,7 +299,7 @@ namespace DtuConfig
             {
                 // The receive buffer is cleared before the write, so atCmdIsOK sees only the
                 // answer to this command. It is cleared even when the port turns out to be closed.
-                strComRecv = "";
+                lock (strComRecvLock) strComRecv = "";
                 // The button caption is used as the port state. "打开串口" means the port is closed.
                 if (buttonComOnOff.Text == "打开串口")
                 {

@@ -20,6 +20,8 @@ namespace DtuConfig
         public int RXNum = 0;
         public int TXNum = 0;
         bool isThreadAlive = false;
+        // Guards strComRecv, which the DataReceived thread appends to while a worker clears it.
+        readonly object strComRecvLock = new object();
         public frmMain()
         {
             InitializeComponent();
@@ -453,7 +455,7 @@ namespace DtuConfig
                 RXNum += buff.Length;
                 lblRX.Text = RXNum.ToString();
                 this.textBoxComRecvStr.AppendText(Encoding.Default.GetString(buff));
-                strComRecv += Encoding.Default.GetString(buff);
+                lock (strComRecvLock) strComRecv += Encoding.Default.GetString(buff);
             }
             catch (Exception ex)
             {
@@ -467,7 +469,7 @@ namespace DtuConfig
             {
                 // Cleared before each write so that atCmdIsOK sees only replies to this command.
                 // Bytes from an earlier command that arrive after this point still land in it.
-                strComRecv = "";
+                lock (strComRecvLock) strComRecv = "";
                 if (buttonComOnOff.Text == "打开串口")
                 {
                     textBoxComRecvStr.AppendText("未打开串口\r\n");
