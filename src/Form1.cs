@@ -392,6 +392,7 @@ namespace DtuConfig
 
         private void buttonCmdEnterCfg_Click(object sender, EventArgs e)
         {
+            if (isThreadAlive == true) return;
             // The escape sequence is framed by half-second quiet periods on both sides. These
             // sleeps block the UI thread.
             Thread.Sleep(500); serialPortWrite("+++", false); Thread.Sleep(500); 
@@ -399,6 +400,7 @@ namespace DtuConfig
 
         private void buttonCmdExitCfg_Click(object sender, EventArgs e)
         {
+            if (isThreadAlive == true) return;
             serialPortWrite("ATO", true);
         }
 

@@ -590,8 +590,12 @@ namespace DtuConfig
 
         private void buttonCmdEnterCfg_Click(object sender, EventArgs e)
         {
+            if (isThreadAlive)
+            {
+                return;
+            }
             // The 500 ms pauses leave quiet time on the line before and after "+++" and block the
-            // form for about a second. This handler and the ATO one do not check isThreadAlive.
+            // form for about a second.
             Thread.Sleep(500);
             serialPortWrite("+++", false);
             Thread.Sleep(500);
@@ -599,6 +603,10 @@ namespace DtuConfig
 
         private void buttonCmdExitCfg_Click(object sender, EventArgs e)
         {
+            if (isThreadAlive)
+            {
+                return;
+            }
             serialPortWrite("ATO", true);
         }
 
