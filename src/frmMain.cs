@@ -613,8 +613,7 @@ namespace DtuConfig
         private void comboBoxGlobalApnType_SelectedIndexChanged(object sender, EventArgs e)
         {
             apnUpdate();
-            // Picking "其他" opens the Frm_Child dialog. apnUpdate has already set the text box,
-            // which can raise textBoxGlobalApnData_TextChanged and open the dialog as well.
+            // Picking "其他" opens the Frm_Child dialog.
             if (comboBoxGlobalApnType.SelectedIndex == 2)
             {
                 CreateFrmChild();
@@ -623,9 +622,9 @@ namespace DtuConfig
 
         private void textBoxGlobalApnData_TextChanged(object sender, EventArgs e)
         {
-            // apnUpdate writes this box's Text, so while index 2 is active, any change in
-            // strApnData opens the dialog from here.
-            if (comboBoxGlobalApnType.SelectedIndex == 2)
+            // While index 2 is active, an edit in the box opens the dialog. apnUpdate and
+            // Activated write strApnData itself, which opens nothing.
+            if (comboBoxGlobalApnType.SelectedIndex == 2 && textBoxGlobalApnData.Text != strApnData)
             {
                 CreateFrmChild();
             }
