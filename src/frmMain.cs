@@ -1468,6 +1468,10 @@ namespace DtuConfig
                             {
                                 strCmd = "AT+MQTTVER=1";
                             }
+                            else
+                            {
+                                strCmd = "AT+MQTTVER=" + txtMqttVersion.Text.Trim();
+                            }
                             serialPortWrite(strCmd, true);
                             if (atCmdIsOK("OK", 1000))
                             {
