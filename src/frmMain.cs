@@ -1636,6 +1636,7 @@ namespace DtuConfig
             else
             {
                 strError = "【推送主题信息 失败】\r\n";
+                this.textBoxComRecvStr.AppendText(strError);
             }
         }
 
@@ -1662,6 +1663,7 @@ namespace DtuConfig
             else
             {
                 strError = "【订阅主题 失败】\r\n";
+                this.textBoxComRecvStr.AppendText(strError);
             }
         }
 
@@ -1680,6 +1682,7 @@ namespace DtuConfig
             else
             {
                 strError = "【取消订阅主题 失败】\r\n";
+                this.textBoxComRecvStr.AppendText(strError);
             }
         }
 
