@@ -875,12 +875,14 @@ namespace DtuConfig
         {
             AboutBox1 aboutBox1 = new AboutBox1();
             aboutBox1.ShowDialog();
+            aboutBox1.Dispose();
         }
 
         public void CreateFrmChild()
         {
             Frm_Child childForm = new Frm_Child();
             childForm.ShowDialog();
+            childForm.Dispose();
         }
 
         private void BabyWindow_UpdateDataGridView(object sender, EventArgs e)

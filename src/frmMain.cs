@@ -335,6 +335,7 @@ namespace DtuConfig
         {
             AboutBox1 TheAboutBox = new AboutBox1();
             TheAboutBox.ShowDialog();
+            TheAboutBox.Dispose();
         }
 
         private void buttonComOnOff_Click(object sender, EventArgs e)
@@ -1564,6 +1565,7 @@ namespace DtuConfig
             // The dialog is modal, so the caller blocks until it closes.
             Frm_Child myFrm_Child = new Frm_Child();
             myFrm_Child.ShowDialog();
+            myFrm_Child.Dispose();
         }
 
         private void BabyWindow_UpdateDataGridView(object sender, EventArgs e)
