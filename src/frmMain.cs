@@ -672,7 +672,7 @@ namespace DtuConfig
             try
             {
                 int firstIndex = 0;
-                int secdonIndex = 0;
+                int secondIndex = 0;
                 int lastIndex = 0;
                 string tempStr = "";
                 bool isOK = false;
@@ -720,11 +720,11 @@ namespace DtuConfig
                         }
                         // The address runs from +19 up to the next quote, so the example above
                         // yields 1.2.3.4.
-                        secdonIndex = strComRecv.IndexOf("\"", firstIndex + 19);
-                        tempStr = strComRecv.Substring(firstIndex + 19, secdonIndex - firstIndex - 19);
+                        secondIndex = strComRecv.IndexOf("\"", firstIndex + 19);
+                        tempStr = strComRecv.Substring(firstIndex + 19, secondIndex - firstIndex - 19);
                         textBoxNetIP.Text = tempStr;
-                        lastIndex = strComRecv.IndexOf("\r", secdonIndex + 2);
-                        tempStr = strComRecv.Substring(secdonIndex + 2, lastIndex - secdonIndex - 2);
+                        lastIndex = strComRecv.IndexOf("\r", secondIndex + 2);
+                        tempStr = strComRecv.Substring(secondIndex + 2, lastIndex - secondIndex - 2);
                         textBoxNetPort.Text = tempStr;
 
                         //获取第二服务器数据
@@ -742,11 +742,11 @@ namespace DtuConfig
                         {
                             strError += "【备份务器TCP/UDP 网络类型错误】\r\n";
                         }
-                        secdonIndex = strComRecv.IndexOf("\"", firstIndex + 19);
-                        tempStr = strComRecv.Substring(firstIndex + 19, secdonIndex - firstIndex - 19);
+                        secondIndex = strComRecv.IndexOf("\"", firstIndex + 19);
+                        tempStr = strComRecv.Substring(firstIndex + 19, secondIndex - firstIndex - 19);
                         textBoxNetIPB.Text = tempStr;
-                        lastIndex = strComRecv.IndexOf("\r", secdonIndex + 2);
-                        tempStr = strComRecv.Substring(secdonIndex + 2, lastIndex - secdonIndex - 2);
+                        lastIndex = strComRecv.IndexOf("\r", secondIndex + 2);
+                        tempStr = strComRecv.Substring(secondIndex + 2, lastIndex - secondIndex - 2);
                         textBoxNetPortB.Text = tempStr;
                         //获取注册包发送方式
                         firstIndex = strComRecv.IndexOf("+DTUID:");
@@ -810,18 +810,18 @@ namespace DtuConfig
                         // ticks the box.
                         textBoxHeartbeatTime.Text = tempStr;
                         //获取应答超时
-                        secdonIndex = strComRecv.IndexOf(",", lastIndex + 1);
-                        tempStr = strComRecv.Substring(lastIndex + 1, secdonIndex - lastIndex - 1);
+                        secondIndex = strComRecv.IndexOf(",", lastIndex + 1);
+                        tempStr = strComRecv.Substring(lastIndex + 1, secondIndex - lastIndex - 1);
                         textBoxGlobalAckT.Text = tempStr;
                         //获取打包时长长度
-                        firstIndex = strComRecv.IndexOf(",", secdonIndex + 1);
-                        tempStr = strComRecv.Substring(secdonIndex + 1, firstIndex - secdonIndex - 1);
+                        firstIndex = strComRecv.IndexOf(",", secondIndex + 1);
+                        tempStr = strComRecv.Substring(secondIndex + 1, firstIndex - secondIndex - 1);
                         textBoxGlobalPacketT.Text = tempStr;
                         lastIndex = strComRecv.IndexOf(",", firstIndex + 1);
                         tempStr = strComRecv.Substring(firstIndex + 1, lastIndex - firstIndex - 1);
                         textBoxGlobalPacketL.Text = tempStr;
                         //获取心跳数据
-                        secdonIndex = strComRecv.IndexOf(",", lastIndex + 1);
+                        secondIndex = strComRecv.IndexOf(",", lastIndex + 1);
                         // The hex flag is the single character after the fourth comma. The data
                         // starts two characters later, after the flag and its comma, and runs to
                         // the carriage return.
@@ -838,8 +838,8 @@ namespace DtuConfig
                         {
                             strError += "【心跳类型错误】\r\n";
                         }
-                        secdonIndex = strComRecv.IndexOf("\r", lastIndex + 3);
-                        tempStr = strComRecv.Substring(lastIndex + 3, secdonIndex - lastIndex - 3);
+                        secondIndex = strComRecv.IndexOf("\r", lastIndex + 3);
+                        tempStr = strComRecv.Substring(lastIndex + 3, secondIndex - lastIndex - 3);
                         textBoxHeartbeatData.Text = tempStr;
                         //获取重连时间
                         firstIndex = strComRecv.IndexOf("+RELINKTIME:");
