@@ -1135,11 +1135,7 @@ namespace DtuConfig
         /// </summary>
         private string StrDel(string allStr)
         {
-            string srlNew = allStr;
-            srlNew = srlNew.Replace("\"", "");
-            srlNew = srlNew.Replace("OK", "");
-            return srlNew;
-
+            return allStr.Replace("\"", "").Replace("OK", "");
         }
 
         private void buttonCmdGetParam_Click(object sender, EventArgs e)
