@@ -236,8 +236,8 @@ namespace DtuConfig
 
         private void textBoxComSendStr_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter. It sends exactly like the Send button does.
-            if (e.KeyValue == 13) buttonComSend_Click(buttonComSend, null);
+            // Enter sends exactly like the Send button does.
+            if (e.KeyCode == Keys.Enter) buttonComSend_Click(buttonComSend, null);
         }
 
         /// <summary>

@@ -421,8 +421,7 @@ namespace DtuConfig
 
         private void textBoxComSendStr_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is the Enter key.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 buttonComSend_Click(this.buttonComSend, null);
             }
