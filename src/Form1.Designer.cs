@@ -35,8 +35,8 @@ namespace DtuConfig
             this.保存参数ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.退出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.一般操作流程ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.关于ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.关于ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.panel1_menu = new System.Windows.Forms.Panel();
             this.labelComFlow = new System.Windows.Forms.Label();
             this.labelComPDS = new System.Windows.Forms.Label();
@@ -172,25 +172,25 @@ namespace DtuConfig
             // 帮助ToolStripMenuItem
             // 
             this.帮助ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.关于ToolStripMenuItem,
-            this.关于ToolStripMenuItem1});
+            this.一般操作流程ToolStripMenuItem,
+            this.关于ToolStripMenuItem});
             this.帮助ToolStripMenuItem.Name = "帮助ToolStripMenuItem";
             this.帮助ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             this.帮助ToolStripMenuItem.Text = "帮助";
+            // 
+            // 一般操作流程ToolStripMenuItem
+            // 
+            this.一般操作流程ToolStripMenuItem.Name = "一般操作流程ToolStripMenuItem";
+            this.一般操作流程ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.一般操作流程ToolStripMenuItem.Text = "一般操作流程";
+            this.一般操作流程ToolStripMenuItem.Click += new System.EventHandler(this.一般操作流程ToolStripMenuItem_Click);
             // 
             // 关于ToolStripMenuItem
             // 
             this.关于ToolStripMenuItem.Name = "关于ToolStripMenuItem";
             this.关于ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
-            this.关于ToolStripMenuItem.Text = "一般操作流程";
+            this.关于ToolStripMenuItem.Text = "关于";
             this.关于ToolStripMenuItem.Click += new System.EventHandler(this.关于ToolStripMenuItem_Click);
-            // 
-            // 关于ToolStripMenuItem1
-            // 
-            this.关于ToolStripMenuItem1.Name = "关于ToolStripMenuItem1";
-            this.关于ToolStripMenuItem1.Size = new System.Drawing.Size(148, 22);
-            this.关于ToolStripMenuItem1.Text = "关于";
-            this.关于ToolStripMenuItem1.Click += new System.EventHandler(this.关于ToolStripMenuItem1_Click);
             // 
             // panel1_menu
             // 
@@ -1140,7 +1140,7 @@ namespace DtuConfig
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 一般操作流程ToolStripMenuItem;
         private System.Windows.Forms.Panel panel1_menu;
         private System.Windows.Forms.Label labelComFlow;
         private System.Windows.Forms.Label labelComPDS;
@@ -1224,7 +1224,7 @@ namespace DtuConfig
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.TextBox textBoxGlobalPacketL;
         private System.Windows.Forms.TextBox textBoxGlobalPacketT;
-        private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
         private System.Windows.Forms.TextBox textBoxGlobalApnData;
         private System.Windows.Forms.ComboBox comboBoxGlobalApnType;
         private System.Windows.Forms.Label label18;

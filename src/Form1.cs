@@ -177,7 +177,7 @@ namespace DtuConfig
             buttonCmdSaveParam_Click(null, new EventArgs());
         }
 
-        private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 一般操作流程ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             buttonCmdHellp_Click(null, new EventArgs());
         }
@@ -871,7 +871,7 @@ namespace DtuConfig
             }
         }
 
-        private void 关于ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox1 aboutBox1 = new AboutBox1();
             aboutBox1.ShowDialog();

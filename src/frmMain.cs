@@ -331,7 +331,7 @@ namespace DtuConfig
             buttonCmdSaveParam_Click(null, new EventArgs());
         }
 
-        private void 关于ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox1 TheAboutBox = new AboutBox1();
             TheAboutBox.ShowDialog();
@@ -1550,7 +1550,7 @@ namespace DtuConfig
         }
         #endregion
 
-        private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 一般操作流程ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             buttonCmdHellp_Click(null, new EventArgs());
         }

@@ -90,7 +90,7 @@ namespace DtuConfig.Tests
                 w.Click("buttonCmdHellp");
                 Assert.Contains("一般操作流程：\r\n1、模块连PC串口,上电；", w.Log);
                 w.Click("buttonComCls");
-                w.Click("关于ToolStripMenuItem");
+                w.Click("一般操作流程ToolStripMenuItem");
                 Assert.Contains("5、设置并保存所有参数。", w.Log);
             }
         }
@@ -124,7 +124,7 @@ namespace DtuConfig.Tests
                 Reflect.Raise(Reflect.Field<Button>(f, "okButton"), "OnClick", EventArgs.Empty);
             }))
             {
-                w.Click("关于ToolStripMenuItem1");
+                w.Click("关于ToolStripMenuItem");
                 Assert.Equal(1, about.Answered);
                 Assert.Equal("DtuConfig", product);
             }
