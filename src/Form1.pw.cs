@@ -1,6 +1,0 @@
-namespace DtuConfig
-{
-    partial class Form1
-    {
-    }
-}
